@@ -12,38 +12,38 @@ namespace gnu.classpath
     /// platform independent configuration as retrieved from a common classpath
     /// source distribution.
     /// </summary>
-    public interface Configuration
+    public static class Configuration
     {
         /// <summary>
         /// Assembly-qualified type name: the type comes before the comma, its assembly after it.
         /// </summary>
-        const String default_awt_peer_toolkit = "ikvm.awt.NetToolkit, IKVM.AWT.ClasspathToolkit";
+        public const String default_awt_peer_toolkit = "ikvm.awt.NetToolkit, IKVM.AWT.ClasspathToolkit";
 
-        static readonly string CLASSPATH_HOME;
+        public static readonly string CLASSPATH_HOME;
 
         /// <summary>
         /// class path version
         /// </summary>
-        const String CLASSPATH_VERSION = "0.12";
+        public const String CLASSPATH_VERSION = "0.12";
 
         /// <summary>
         /// true if compiled for debugging
         /// </summary>
-        const bool DEBUG = false;
+        public const bool DEBUG = false;
 
         /// <summary>
         /// true if any native library exist
         /// </summary>
-        const bool INIT_LOAD_LIBRARY = false;
+        public const bool INIT_LOAD_LIBRARY = false;
 
         /// <summary>
         /// These are constants, so other assemblies compile their values in; after changing one,
         /// rebuild every assembly that reads it.
         /// </summary>
-        const bool HAVE_NATIVE_GET_PROXY_CLASS = false;
-        const bool HAVE_NATIVE_GET_PROXY_DATA = false;
-        const bool HAVE_NATIVE_GENERATE_PROXY_CLASS = true;
+        public const bool HAVE_NATIVE_GET_PROXY_CLASS = false;
+        public const bool HAVE_NATIVE_GET_PROXY_DATA = false;
+        public const bool HAVE_NATIVE_GENERATE_PROXY_CLASS = true;
 
-        const bool JAVA_LANG_SYSTEM_EXPLICIT_INITIALIZATION = false;
+        public const bool JAVA_LANG_SYSTEM_EXPLICIT_INITIALIZATION = false;
     }
 }

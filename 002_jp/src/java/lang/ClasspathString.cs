@@ -2,18 +2,17 @@ using System;
 
 namespace java.lang
 {
-	using System.Text;
-	using jp.sysavo.lang;
+	using global::System.Text;
 	using java.io;
 	using com.ms.vjsharp.cor;
 
     [JavaInterfaces("2;java/lang/CharSequence;java/lang/Comparable;")]
     public class ClasspathString : CharSequence, Comparable
     {
-		private System.String value;
+		private global::System.String value;
 
         #region Comparable メンバ
-        public virtual int compareTo(System.String s)
+        public virtual int compareTo(global::System.String s)
         {
             return com.ms.vjsharp.lang.StringImpl.compareTo(this.value, s);
         }
@@ -23,11 +22,11 @@ namespace java.lang
             return com.ms.vjsharp.lang.StringImpl.compareTo(this.value, s.value);
         }
 
-        public virtual int compareTo(System.Object o)
+        public virtual int compareTo(global::System.Object o)
         {
-			System.String s = o as System.String;
+			global::System.String s = o as global::System.String;
 			if (s != null)
-				return this.compareTo((System.String)s);
+				return this.compareTo((global::System.String)s);
 			ClasspathString s2 = o as ClasspathString;
 			if (s2 != null) 
 				return this.compareTo((ClasspathString)s2);
@@ -49,24 +48,24 @@ namespace java.lang
 
 			#region Comparator メンバ
 
-			public int compare(System.Object o1, System.Object o2)
+			public int compare(global::System.Object o1, global::System.Object o2)
 			{
 				// Accepts plain strings as well as ClasspathString, so both kinds can be mixed in
 				// one sorted collection.
-				ClasspathString left = o1 as ClasspathString ?? new ClasspathString((System.String) o1);
-				ClasspathString right = o2 as ClasspathString ?? new ClasspathString((System.String) o2);
+				ClasspathString left = o1 as ClasspathString ?? new ClasspathString((global::System.String) o1);
+				ClasspathString right = o2 as ClasspathString ?? new ClasspathString((global::System.String) o2);
 				return left.compareToIgnoreCase(right);
 			}
 
 			#endregion
 
-			public override System.String ToString()
+			public override global::System.String ToString()
 			{
 				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
-			new public System.Object MemberwiseClone()
+			new public global::System.Object MemberwiseClone()
 			{
 				// The J# clone check runs first. When it throws CloneNotSupportedException, no
 				// copy is made.
@@ -76,7 +75,7 @@ namespace java.lang
 		}
 
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
-		new public virtual System.Object MemberwiseClone()
+		new public virtual global::System.Object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
@@ -87,7 +86,7 @@ namespace java.lang
 			return this.compareToIgnoreCase(str.value);
 		}
 
-		public virtual int compareToIgnoreCase(System.String str)
+		public virtual int compareToIgnoreCase(global::System.String str)
 		{
             int this_len = this.value.Length;
             int str_len = str.Length;
@@ -114,16 +113,16 @@ namespace java.lang
 			this.value = null;
 		}
 		
-		public ClasspathString(System.String @string)
+		public ClasspathString(global::System.String @string)
 		{
 			this.value = @string;
 		}
 		
 		[JavaThrownExceptions("1;java/io/UnsupportedEncodingException;")]
-		public ClasspathString(sbyte[] bytes, System.String encodingName)
+		public ClasspathString(sbyte[] bytes, global::System.String encodingName)
 		{
-			System.Text.Encoding e = JSharpStuff.GetEncoding(encodingName);
-			System.Text.Decoder d = e.GetDecoder();
+			global::System.Text.Encoding e = JSharpStuff.GetEncoding(encodingName);
+			global::System.Text.Decoder d = e.GetDecoder();
 			byte[] byteBuf;
 			{
 				int length = bytes.Length;
@@ -143,11 +142,11 @@ namespace java.lang
 				characterBuf = new char[length];
 			}
 			d.GetChars(byteBuf, 0, byteBuf.Length, characterBuf, 0);
-			this.value = new System.String(characterBuf);
+			this.value = new global::System.String(characterBuf);
 		}
 		
 		[JavaThrownExceptions("1;java/io/UnsupportedEncodingException;")]
-		virtual public sbyte[] getBytes(System.String encodingName)
+		virtual public sbyte[] getBytes(global::System.String encodingName)
 		{
             // The runtime's own encoder is tried first. The encoding from JSharpStuff is used only
             // when the runtime reports the name as unsupported.
@@ -180,7 +179,7 @@ namespace java.lang
             }
 		}
 		
-		public override System.String ToString()
+		public override global::System.String ToString()
 		{
 			return this.value;
 		}
@@ -203,7 +202,7 @@ namespace java.lang
 		}
 		#endregion
 
-		public static char[] zeroBasedStringValue(System.String s)
+		public static char[] zeroBasedStringValue(global::System.String s)
 		{
 			return s.ToCharArray();
 		}

@@ -5,24 +5,23 @@ namespace java.lang
 	using global::System.Reflection;
 	using global::System.Reflection.Emit;
 	using com.ms.vjsharp.lang;
-	using jp.sysavo.java.io;
 	using jp.sysavo.java.util;
 
 public class ClasspathThrowableStuff
 	{
-		private static global::System.Type[] interfacesIClasspathThrowable;
+		private static global::System.Type[] interfacesIClasspathThrowable = { typeof(IClasspathThrowable) };
 	
-		private static global::System.Reflection.ConstructorInfo ctorClasspathIllegalArgumentException;
-		private static global::System.Reflection.ConstructorInfo ctorClasspathIllegalStateException;
-		private static global::System.Reflection.FieldInfo filedSystemErr;
-		private static global::System.Reflection.MethodInfo methodClasspathThrowableStuffStackTraceString;
-		private static global::System.Reflection.MethodInfo methodClasspathThrowableStuffCloneStackTrace;
-		private static global::System.Reflection.MethodInfo methodPrintStreamPrintString;
-		private static global::System.Reflection.MethodInfo methodPrintWriterPrintString;
-		private static global::System.Reflection.MethodInfo methodVMThrowableFillInStackTrace;
-		private static global::System.Reflection.MethodInfo methodVMThrowableGetStackTrace;
+		private static global::System.Reflection.ConstructorInfo ctorClasspathIllegalArgumentException = typeof(ClasspathIllegalArgumentException).GetConstructor(global::System.Type.EmptyTypes);
+		private static global::System.Reflection.ConstructorInfo ctorClasspathIllegalStateException = typeof(ClasspathIllegalStateException).GetConstructor(global::System.Type.EmptyTypes);
+		private static global::System.Reflection.FieldInfo filedSystemErr = typeof(java.lang.System).GetField("err");
+		private static global::System.Reflection.MethodInfo methodClasspathThrowableStuffStackTraceString = typeof(ClasspathThrowableStuff).GetMethod("stackTraceString");
+		private static global::System.Reflection.MethodInfo methodClasspathThrowableStuffCloneStackTrace = typeof(ClasspathThrowableStuff).GetMethod("cloneStackTrace");
+		private static global::System.Reflection.MethodInfo methodPrintStreamPrintString = typeof(java.io.PrintStream).GetMethod("print", new global::System.Type[]{typeof(global::System.String)});
+		private static global::System.Reflection.MethodInfo methodPrintWriterPrintString = typeof(java.io.PrintWriter).GetMethod("print", new global::System.Type[]{typeof(global::System.String)});
+		private static global::System.Reflection.MethodInfo methodVMThrowableFillInStackTrace = typeof(VMThrowable).GetMethod("fillInStackTrace");
+		private static global::System.Reflection.MethodInfo methodVMThrowableGetStackTrace = typeof(VMThrowable).GetMethod("getStackTrace");
 	
-		private static global::System.Collections.Hashtable classLoaderToTable;
+		private static global::System.Collections.Hashtable classLoaderToTable = new global::System.Collections.Hashtable();
 		private ClasspathThrowableStuff() {
 		}
 		private static Label[] defineLabels(ILGenerator g, global::System.Int32 number)
@@ -290,7 +289,7 @@ public class ClasspathThrowableStuff
 			{
 				// Captures fresh VM state and drops any cached trace so that getStackTrace
 				// rebuilds it.
-				ILGenerator ig = tb.DefineMethod("fillInStackTrace", MethodAttributes.Public | MethodAttributes.Virtual, CallingConventions.Standard, Class.ToType(Class.FromType(typeof(Throwable))), new global::System.Type[]{Class.ToType(Class.FromType(typeof(java.io.PrintStream)))}).GetILGenerator();
+				ILGenerator ig = tb.DefineMethod("fillInStackTrace", MethodAttributes.Public | MethodAttributes.Virtual, CallingConventions.Standard, Class.ToType(Class.FromType(typeof(Throwable))), new global::System.Type[]{}).GetILGenerator();
 				ig.Emit(OpCodes.Ldarg_0);
 				ig.Emit(OpCodes.Ldarg_0);
 				ig.Emit(OpCodes.Call, methodVMThrowableFillInStackTrace);
@@ -493,7 +492,7 @@ public class ClasspathThrowableStuff
 	private class StaticData
 	{
 		[com.ms.vjsharp.cor.JavaFlags(24)]
-		public static readonly global::System.String nl;
+		public static readonly global::System.String nl = global::System.Environment.NewLine;
 		private StaticData() {
 		}
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]

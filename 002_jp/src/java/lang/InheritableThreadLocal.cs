@@ -1,7 +1,6 @@
 namespace java.lang
 {
 	using global::System;
-	using JikesRVM.Java;
 	using jp.sysavo.java.util;
 
 public class InheritableThreadLocal:ThreadLocal{

@@ -172,8 +172,8 @@ namespace java.lang {
     }
 	
     /// <summary>
-    /// Each octet is masked with 0xff, so sbyte -1 prints as 255. Sixteen-byte input is also joined
-    /// with dots, the same as four-byte input.
+    /// Each octet is masked with 0xff, so sbyte -1 prints as 255. Sixteen-byte input becomes IPv6
+    /// text, eight hex groups of two bytes joined with colons.
     /// </summary>
     [JavaThrownExceptions("1;java/net/UnknownHostException;")]
     public static InetAddress createInetAddress(sbyte[] addr) {
@@ -181,9 +181,9 @@ namespace java.lang {
         ClasspathStringBuffer sb = new ClasspathStringBuffer();
         for (int i = 0; i < addr.Length; i++) {
           if (i != 0) {
-            sb.append('.');
+            sb.append(addr.Length == 4 ? '.' : ':');
           }
-          sb.append(addr[i] & 0xff);
+          sb.append(addr.Length == 4 ? (addr[i] & 0xff).ToString() : ((addr[i] & 0xff) << 8 | (addr[++i] & 0xff)).ToString("x"));
         }
         return InetAddress.getByName(sb.ToString());
       }

@@ -18,10 +18,51 @@ namespace java.lang {
     }
 
     /// <summary>
-    /// This always reports false, whatever the thread or object.
+    /// True while thread is the current thread and holds the lock on o.
     /// </summary>
     public static bool HoldsLock(Thread thread, object o) {
-      return false;
+      return thread == Thread.currentThread() && global::System.Threading.Monitor.IsEntered(o);
+    }
+
+    /// <summary>
+    /// The encoding that a Java name (UTF8, ISO8859_1, Cp1252, SJIS, MS932, EUC_JP, ...) or a .NET
+    /// name stands for, case ignored. UTF-8 comes without a byte order mark, as in Java. An
+    /// unknown name throws UnsupportedEncodingException.
+    /// </summary>
+    [JavaThrownExceptions("1;java/io/UnsupportedEncodingException;")]
+    public static global::System.Text.Encoding GetEncoding(string name) {
+      string key = name.ToUpperInvariant().Replace('-', '_');
+      int number;
+      try {
+	switch (key) {
+	case "UTF8": case "UTF_8": return new global::System.Text.UTF8Encoding(false);
+	case "UTF_16": case "UTF16": case "UNICODEBIG": case "UNICODEBIGUNMARKED": case "UTF_16BE":
+	  return new global::System.Text.UnicodeEncoding(true, false);
+	case "UNICODELITTLE": case "UNICODELITTLEUNMARKED": case "UTF_16LE": case "UNICODE":
+	  return new global::System.Text.UnicodeEncoding(false, false);
+	case "ASCII": case "US_ASCII": return global::System.Text.Encoding.ASCII;
+	case "SJIS": case "SHIFT_JIS": case "WINDOWS_31J": return global::System.Text.Encoding.GetEncoding(932);
+	case "EUC_JP": case "EUCJIS": return global::System.Text.Encoding.GetEncoding(51932);
+	case "JIS": case "ISO2022JP": case "ISO_2022_JP": return global::System.Text.Encoding.GetEncoding(50220);
+	case "EUC_KR": return global::System.Text.Encoding.GetEncoding(51949);
+	case "GBK": case "EUC_CN": return global::System.Text.Encoding.GetEncoding(936);
+	case "BIG5": return global::System.Text.Encoding.GetEncoding(950);
+	case "KOI8_R": return global::System.Text.Encoding.GetEncoding(20866);
+	}
+	// ISO8859_n is code page 28590 + n; Cpnnn and MSnnn are code page nnn.
+	if ((key.StartsWith("ISO8859_") || key.StartsWith("ISO_8859_") || key.StartsWith("8859_"))
+	    && int.TryParse(key.Substring(key.LastIndexOf('_') + 1), global::System.Globalization.NumberStyles.None, null, out number)) {
+	  return global::System.Text.Encoding.GetEncoding(28590 + number);
+	}
+	if ((key.StartsWith("CP") || key.StartsWith("MS"))
+	    && int.TryParse(key.Substring(2), global::System.Globalization.NumberStyles.None, null, out number)) {
+	  return global::System.Text.Encoding.GetEncoding(number);
+	}
+	return global::System.Text.Encoding.GetEncoding(name);
+      } catch (ArgumentException) {
+      } catch (NotSupportedException) {
+      }
+      throw new java.io.UnsupportedEncodingException(name);
     }
 
     public static jp.sysavo.java.security.ProtectionDomain GetProtectionDomain(Class clazz) {

@@ -46,7 +46,7 @@ namespace java.lang {
     private readonly int DONE_A_FPATH = 6;
 	
     /// <summary>
-    /// This field is read in getResourceURL but is never assigned in the code shown.
+    /// Set in the other part of this class; getResourceURL extracts embedded resources under it.
     /// </summary>
     private static TempDirectoryManeger resourceRoot;
 	

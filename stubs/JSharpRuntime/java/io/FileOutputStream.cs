@@ -3,11 +3,17 @@ namespace java.io
 {
 	public class FileOutputStream : OutputStream
 	{
-		private readonly global::System.IO.FileStream stream;
+		private readonly global::System.IO.Stream stream;
 
 		public FileOutputStream(string name)
 		{
 			stream = new global::System.IO.FileStream(name, global::System.IO.FileMode.Create, global::System.IO.FileAccess.Write);
+		}
+
+		/// <summary>Writes to an open .NET stream, as System.err does to the standard error stream.</summary>
+		internal FileOutputStream(global::System.IO.Stream stream)
+		{
+			this.stream = stream;
 		}
 
 		public override void write(int b)

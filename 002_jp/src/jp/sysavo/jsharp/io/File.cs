@@ -6,16 +6,16 @@ using com.ms.vjsharp.lang;
 
 namespace jp.sysavo.jsharp.io
 {
-    public class File : java.io.File
+    public class File : global::java.io.File
     {
         public File(string path) : base(path) { }
         public File(string dirPath, string name) : base(dirPath, name) { }
-        public File(java.io.File dir, string name) : base(dir, name) { }
+        public File(global::java.io.File dir, string name) : base(dir, name) { }
 
         public File(FileInfo fileInfo) : base(fileInfo.FullName) { }
 
 
-        public static Stream getDotNetStream(java.io.InputStream @in)
+        public static Stream getDotNetStream(global::java.io.InputStream @in)
         {
             // A stream that already wraps a .NET stream hands back that stream instead of adding a
             // second wrapper around it.
@@ -29,7 +29,7 @@ namespace jp.sysavo.jsharp.io
             }
         }
 
-        public static Stream getDotNetStream(java.io.OutputStream @out)
+        public static Stream getDotNetStream(global::java.io.OutputStream @out)
         {
             if (@out is JavaOutputStream)
             {
@@ -41,7 +41,7 @@ namespace jp.sysavo.jsharp.io
             }
         }
 
-        public static java.io.InputStream getJavaInputStream(System.IO.Stream srm)
+        public static global::java.io.InputStream getJavaInputStream(System.IO.Stream srm)
         {
             // The same unwrapping in the other direction, so repeated conversions never stack
             // wrappers.
@@ -55,7 +55,7 @@ namespace jp.sysavo.jsharp.io
             }
         }
 
-        public static java.io.OutputStream getJavaOutputStream(System.IO.Stream srm)
+        public static global::java.io.OutputStream getJavaOutputStream(System.IO.Stream srm)
         {
             if (srm is DotNetOutputStream)
             {
@@ -67,7 +67,7 @@ namespace jp.sysavo.jsharp.io
             }
         }
 
-        public override File[] listFiles()
+        public override global::java.io.File[] listFiles()
         {
             DirectoryInfo info = new DirectoryInfo(getPath());
             FileInfo[] infos = info.GetFiles();
@@ -120,12 +120,12 @@ namespace jp.sysavo.jsharp.io
                 }
                 else
                 {
-                    throw new java.io.IOException(ex.Message);
+                    throw new global::java.io.IOException(ex.Message);
                 }
             }
             catch (System.Security.SecurityException ex)
             {
-                throw new java.lang.SecurityException(ex.Message);
+                throw new global::java.lang.SecurityException(ex.Message);
             }
 
             stream.Close();
@@ -134,17 +134,17 @@ namespace jp.sysavo.jsharp.io
 
 
         [JavaThrownExceptions("1;java/net/MalformedURLException;")]
-        public override java.net.URL toURL()
+        public override global::java.net.URL toURL()
         {
             if (File.separatorChar == '\\')
             {
                 // A Windows path such as C:\a\b becomes file:/C:/a/b, with a trailing slash added
                 // for directories.
-                return java.lang.JSharpConvert.createURL("file:/" + this.getAbsolutePath().Replace('\\','/') + (isDirectory() ? "/" : ""));
+                return global::java.lang.JSharpConvert.createURL("file:/" + this.getAbsolutePath().Replace('\\','/') + (isDirectory() ? "/" : ""));
             }
             else
             {
-                return java.lang.JSharpConvert.createURL("file:" + this.getAbsolutePath() + (isDirectory() ? "/" : ""));
+                return global::java.lang.JSharpConvert.createURL("file:" + this.getAbsolutePath() + (isDirectory() ? "/" : ""));
             }
         }
 

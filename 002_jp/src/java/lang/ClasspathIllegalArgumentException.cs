@@ -1,0 +1,9 @@
+namespace java.lang {
+  /// <summary>
+  /// The IllegalArgumentException that emitted code throws; the parameterless constructor is the one it calls.
+  /// </summary>
+  public class ClasspathIllegalArgumentException : IllegalArgumentException {
+    public ClasspathIllegalArgumentException() {}
+    public ClasspathIllegalArgumentException(string message) : base(message) {}
+  }
+}

@@ -1,0 +1,9 @@
+namespace java.lang {
+  /// <summary>
+  /// Java's IllegalStateException; the parameterless constructor is the one emitted code calls.
+  /// </summary>
+  public class ClasspathIllegalStateException : RuntimeException {
+    public ClasspathIllegalStateException() {}
+    public ClasspathIllegalStateException(string message) : base(message) {}
+  }
+}

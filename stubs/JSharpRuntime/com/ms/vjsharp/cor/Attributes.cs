@@ -1,0 +1,36 @@
+// Stand-in for the J# runtime's com.ms.vjsharp.cor attributes: the Java flags, thrown exceptions and interfaces the compiler records.
+namespace com.ms.vjsharp.cor
+{
+	/// <summary>The Java access flags of a class or member.</summary>
+	public sealed class JavaFlagsAttribute : global::System.Attribute
+	{
+		public JavaFlagsAttribute(int flags)
+		{
+			Flags = flags;
+		}
+
+		public int Flags { get; }
+	}
+
+	/// <summary>The Java exceptions a member declares, as "count;class/name;...".</summary>
+	public sealed class JavaThrownExceptionsAttribute : global::System.Attribute
+	{
+		public JavaThrownExceptionsAttribute(string exceptions)
+		{
+			Exceptions = exceptions;
+		}
+
+		public string Exceptions { get; }
+	}
+
+	/// <summary>The Java interfaces a class implements, as "count;class/name;...".</summary>
+	public sealed class JavaInterfacesAttribute : global::System.Attribute
+	{
+		public JavaInterfacesAttribute(string interfaces)
+		{
+			Interfaces = interfaces;
+		}
+
+		public string Interfaces { get; }
+	}
+}
