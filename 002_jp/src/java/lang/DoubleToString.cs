@@ -12,8 +12,9 @@ namespace java.lang {
     /// Appends d as Java prints it: the fewest digits that read back as d, at least one of them
     /// after the point; plain from 10^-3 up to below 10^7 ("100.0", "0.001"), otherwise
     /// computerized scientific ("1.0E7", "1.0E-4"). NaN, Infinity, -Infinity and -0.0 as in Java.
+    /// With isFloat, d holds a float and the digits need only read back as that float (Float.toString).
     /// </summary>
-    public static void append(StringBuilder sb, double d) {
+    public static void append(StringBuilder sb, double d, bool isFloat = false) {
       if (double.IsNaN(d)) {
         sb.Append("NaN");
         return;
@@ -34,7 +35,7 @@ namespace java.lang {
       for (int precision = 0; precision < 17; precision++) {
         s = d.ToString("E" + precision, CultureInfo.InvariantCulture);
         double back;
-        if (double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out back) && back == d) {
+        if (double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out back) && (isFloat ? (float)back == (float)d : back == d)) {
           break;
         }
       }

@@ -115,43 +115,21 @@ namespace java.lang {
 	  return double.PositiveInfinity;
 	}
 	return double.NegativeInfinity;
-      } catch (FormatException e) {
-        throw new InternalError(e.ToString());
+      } catch (FormatException) {
+	// What the checks above let through yet holds no digit, such as "." or ".e1".
+	throw numberFormatException(s);
       }
     }
 	
     /// <summary>
-    /// The float path prints with the invariant culture and adds ".0" when there is no '.', so 3f
-    /// gives "3.0". A double holding -0 gives "-0.0".
+    /// Java's Double.toString text, or Float.toString's when isFloat: then d is taken as a float and
+    /// printed with the fewest digits that read back as that float, so 3f gives "3.0" and 1e10f
+    /// "1.0E10". A zero with the sign bit set gives "-0.0".
     /// </summary>
     public static string toString(double d, bool isFloat) {
-      if (isFloat) {
-        float f = (float)d;
-  
-        if (float.IsNaN(f)) {
-          return "NaN";
-        }
-        if (float.IsNegativeInfinity(f)) {
-          return "-Infinity";
-        }
-        if (float.IsPositiveInfinity(f)) {
-          return "Infinity";
-        }
-
-        string s = f.ToString(CultureInfo.InvariantCulture);
-        if (s.IndexOf('.') == -1) {
-          s += ".0";
-        }
-  
-        if (((d == 0) && (BitConverter.DoubleToInt64Bits(d) < 0))) {
-          return "-" + s;
-        }
-        return s;
-      } else {
-        StringBuilder sb = new StringBuilder();
-        DoubleToString.append(sb, d);
-        return sb.ToString();
-      }
+      StringBuilder sb = new StringBuilder();
+      DoubleToString.append(sb, isFloat ? (float)d : d, isFloat);
+      return sb.ToString();
     }
     [JavaFlags(4227076)]
     [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]

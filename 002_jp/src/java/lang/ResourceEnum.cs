@@ -235,11 +235,12 @@ namespace java.lang {
 	      !assembly.Equals(this.assembly)) {
 	    nextResouce = getResourceURL(assembly);
 	    if (nextResouce != null) {
-	      indexDomainAssemblies++;
+	      // The index stays, so the next call asks this assembly for its next step (doneAState).
               if (!enumeratedResources.contains(nextResouce)) {
                 enumeratedResources.add(nextResouce);
                 return;
               }
+	      continue;
 	    }	  
           }	  
           doneAState = DONE_A_NONE;

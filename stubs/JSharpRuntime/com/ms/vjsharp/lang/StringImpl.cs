@@ -17,7 +17,7 @@ namespace com.ms.vjsharp.lang
 			return s.Length - other.Length;
 		}
 
-		/// <summary>The string's bytes in the encoding .NET knows by that name.</summary>
+		/// <summary>The string's bytes in the encoding .NET knows by that name (UTF-16 as Java means it).</summary>
 		public static sbyte[] getBytes(string s, string encodingName)
 		{
 			global::System.Text.Encoding encoding;
@@ -29,7 +29,12 @@ namespace com.ms.vjsharp.lang
 			{
 				throw new global::java.io.UnsupportedEncodingException(encodingName);
 			}
-			return (sbyte[])(object)encoding.GetBytes(s);
+			if (string.Equals(encodingName, "UTF-16", global::System.StringComparison.OrdinalIgnoreCase))
+			{
+				// Java's UTF-16 is big-endian; .NET's name means little-endian.
+				encoding = global::System.Text.Encoding.BigEndianUnicode;
+			}
+			return global::System.Array.ConvertAll(encoding.GetBytes(s), b => (sbyte)b);
 		}
 	}
 }
