@@ -6,7 +6,7 @@ dotnet build ConcatPDF.sln -nologo -v q
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export MONO_IOMAP=all
 status=0
-xvfb-run -a -s "-screen 0 1024x768x24" mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -xml tests/bin/results.xml || status=$?
+timeout 900 xvfb-run -a -s "-screen 0 1024x768x24" mono "$runner" tests/bin/Debug/net48/Tests.exe -noshadow -xml tests/bin/results.xml || status=$?
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
 a = ET.parse("tests/bin/results.xml").getroot().find("assembly")

@@ -1215,6 +1215,7 @@ namespace ConcatPDF
 			this.Label2.Text = "";
 			restoreItem.Clear();
 			restoreNumber.Clear();
+			this.CommandUndo.Enabled = false;
 		}
 
 		private void CommandClose_Click(object eventSender, System.EventArgs eventArgs)
@@ -1423,9 +1424,9 @@ namespace ConcatPDF
 		{
 			try
 			{
-				foreach (int i in List2.SelectedIndices)
+				foreach (string p in new System.Collections.ArrayList(List2.SelectedItems))
 				{
-					var p = Conversions.ToString(List2.Items[i]);
+					int i = List2.Items.IndexOf(p);
 
 					PdfSplitter splitter = new PdfSplitter();
 					string tempFile = FileOperation.GetTempFile();
@@ -1460,12 +1461,12 @@ namespace ConcatPDF
 		}
 
 		/// <summary>
-		/// Returns the part after the last backslash. "C:\docs\a.pdf" gives "a.pdf", and a path
-		/// with no backslash is returned whole. Used as the prefix for page file names.
+		/// Returns the part after the last backslash or slash. "C:\docs\a.pdf" and "/docs/a.pdf" give
+		/// "a.pdf", and a path with neither is returned whole. Used as the prefix for page file names.
 		/// </summary>
 		private string FileNameAsString(string path)
 		{
-			string tempPath = path, split_chars = "\\", result;
+			string tempPath = path, split_chars = "\\/", result;
 			var parts = tempPath.Split(split_chars.ToCharArray());
 			result = parts[parts.Length - 1];
 			return result;
