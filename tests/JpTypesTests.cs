@@ -32,7 +32,7 @@ namespace Tests
         [Fact]
         public void DHParameterSpecKeepsPAndGWithLengthZeroByDefault()
         {
-            BigInteger p = new BigInteger("23"), g = new BigInteger("5");
+            BigInteger p = new BigInteger(), g = new BigInteger();
             var spec = new DHParameterSpec(p, g);
             Assert.Same(p, spec.getP());
             Assert.Same(g, spec.getG());
@@ -68,7 +68,7 @@ namespace Tests
         [Fact]
         public void CloneOfAClassThatIsNotCloneableThrows()
         {
-            var spec = new DHParameterSpec(new BigInteger("23"), new BigInteger("5"));
+            var spec = new DHParameterSpec(new BigInteger(), new BigInteger());
             Assert.Throws<CloneNotSupportedException>(() => spec.MemberwiseClone());
         }
 

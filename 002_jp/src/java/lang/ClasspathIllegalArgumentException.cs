@@ -4,6 +4,5 @@ namespace java.lang {
   /// </summary>
   public class ClasspathIllegalArgumentException : IllegalArgumentException {
     public ClasspathIllegalArgumentException() {}
-    public ClasspathIllegalArgumentException(string message) : base(message) {}
   }
 }

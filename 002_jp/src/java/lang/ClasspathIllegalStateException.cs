@@ -4,6 +4,5 @@ namespace java.lang {
   /// </summary>
   public class ClasspathIllegalStateException : RuntimeException {
     public ClasspathIllegalStateException() {}
-    public ClasspathIllegalStateException(string message) : base(message) {}
   }
 }

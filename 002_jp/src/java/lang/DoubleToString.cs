@@ -14,7 +14,7 @@ namespace java.lang {
     /// computerized scientific ("1.0E7", "1.0E-4"). NaN, Infinity, -Infinity and -0.0 as in Java.
     /// With isFloat, d holds a float and the digits need only read back as that float (Float.toString).
     /// </summary>
-    public static void append(StringBuilder sb, double d, bool isFloat = false) {
+    public static void append(StringBuilder sb, double d, bool isFloat) {
       if (double.IsNaN(d)) {
         sb.Append("NaN");
         return;

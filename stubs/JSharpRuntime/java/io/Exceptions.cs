@@ -3,10 +3,6 @@ namespace java.io
 {
 	public class IOException : java.lang.Exception
 	{
-		public IOException()
-		{
-		}
-
 		public IOException(string message) : base(message)
 		{
 		}
@@ -14,10 +10,6 @@ namespace java.io
 
 	public class FileNotFoundException : IOException
 	{
-		public FileNotFoundException()
-		{
-		}
-
 		public FileNotFoundException(string message) : base(message)
 		{
 		}
@@ -25,10 +17,6 @@ namespace java.io
 
 	public class UnsupportedEncodingException : IOException
 	{
-		public UnsupportedEncodingException()
-		{
-		}
-
 		public UnsupportedEncodingException(string message) : base(message)
 		{
 		}

@@ -35,10 +35,5 @@ namespace java.io
 		{
 			stream.Close();
 		}
-
-		public override global::System.IO.Stream getDotNetStream()
-		{
-			return stream;
-		}
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for the J# runtime's java.lang exceptions and errors: Java's hierarchy under Throwable, each with a message.
+// Stand-in for the J# runtime's java.lang exceptions and errors: Java's hierarchy under Throwable.
 namespace java.lang
 {
 	public class Exception : Throwable
@@ -58,10 +58,6 @@ namespace java.lang
 
 	public class InternalError : VirtualMachineError
 	{
-		public InternalError()
-		{
-		}
-
 		public InternalError(string message) : base(message)
 		{
 		}
@@ -138,18 +134,10 @@ namespace java.lang
 		public NegativeArraySizeException()
 		{
 		}
-
-		public NegativeArraySizeException(string message) : base(message)
-		{
-		}
 	}
 
 	public class ClassNotFoundException : Exception
 	{
-		public ClassNotFoundException()
-		{
-		}
-
 		public ClassNotFoundException(string message) : base(message)
 		{
 		}
@@ -157,10 +145,6 @@ namespace java.lang
 
 	public class InstantiationException : Exception
 	{
-		public InstantiationException()
-		{
-		}
-
 		public InstantiationException(string message) : base(message)
 		{
 		}
@@ -168,10 +152,6 @@ namespace java.lang
 
 	public class IllegalAccessException : Exception
 	{
-		public IllegalAccessException()
-		{
-		}
-
 		public IllegalAccessException(string message) : base(message)
 		{
 		}
@@ -179,10 +159,6 @@ namespace java.lang
 
 	public class CloneNotSupportedException : Exception
 	{
-		public CloneNotSupportedException()
-		{
-		}
-
 		public CloneNotSupportedException(string message) : base(message)
 		{
 		}

@@ -3,10 +3,6 @@ namespace java.net
 {
 	public class MalformedURLException : java.io.IOException
 	{
-		public MalformedURLException()
-		{
-		}
-
 		public MalformedURLException(string message) : base(message)
 		{
 		}
@@ -14,10 +10,6 @@ namespace java.net
 
 	public class UnknownHostException : java.io.IOException
 	{
-		public UnknownHostException()
-		{
-		}
-
 		public UnknownHostException(string message) : base(message)
 		{
 		}

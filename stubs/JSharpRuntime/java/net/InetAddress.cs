@@ -3,11 +3,8 @@ namespace java.net
 {
 	public class InetAddress
 	{
-		private readonly global::System.Net.IPAddress address;
-
-		private InetAddress(global::System.Net.IPAddress address)
+		private InetAddress()
 		{
-			this.address = address;
 		}
 
 		/// <summary>An address in IPv4 or IPv6 text is taken as it is; a host name is resolved. Throws UnknownHostException when it cannot be.</summary>
@@ -25,13 +22,7 @@ namespace java.net
 					throw new UnknownHostException(host + ": " + e.Message);
 				}
 			}
-			return new InetAddress(address);
-		}
-
-		/// <summary>The address as text, e.g. "192.168.0.1".</summary>
-		public string getHostAddress()
-		{
-			return address.ToString();
+			return new InetAddress();
 		}
 	}
 }

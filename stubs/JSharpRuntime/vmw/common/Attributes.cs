@@ -18,10 +18,7 @@ namespace vmw.common
 	{
 		public ModifiersAttribute(Modifiers value)
 		{
-			Value = value;
 		}
-
-		public Modifiers Value { get; }
 	}
 
 	/// <summary>The Java exceptions a member declares, comma-separated class names.</summary>
@@ -29,10 +26,7 @@ namespace vmw.common
 	{
 		public ThrowsAttribute(string exceptions)
 		{
-			Exceptions = exceptions;
 		}
-
-		public string Exceptions { get; }
 	}
 
 	/// <summary>The Java interfaces a class implements, comma-separated class names.</summary>
@@ -40,10 +34,7 @@ namespace vmw.common
 	{
 		public ImplementsAttribute(string interfaces)
 		{
-			Interfaces = interfaces;
 		}
-
-		public string Interfaces { get; }
 	}
 
 	/// <summary>Marks a Java inner (non-static nested) class.</summary>

@@ -7,7 +7,5 @@ namespace jp.sysavo.java.util
 	{
 		bool add(object o);
 		bool contains(object o);
-		int size();
-		Iterator iterator();
 	}
 }

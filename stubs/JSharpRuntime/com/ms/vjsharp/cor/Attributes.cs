@@ -6,10 +6,7 @@ namespace com.ms.vjsharp.cor
 	{
 		public JavaFlagsAttribute(int flags)
 		{
-			Flags = flags;
 		}
-
-		public int Flags { get; }
 	}
 
 	/// <summary>The Java exceptions a member declares, as "count;class/name;...".</summary>
@@ -17,10 +14,7 @@ namespace com.ms.vjsharp.cor
 	{
 		public JavaThrownExceptionsAttribute(string exceptions)
 		{
-			Exceptions = exceptions;
 		}
-
-		public string Exceptions { get; }
 	}
 
 	/// <summary>The Java interfaces a class implements, as "count;class/name;...".</summary>
@@ -28,9 +22,6 @@ namespace com.ms.vjsharp.cor
 	{
 		public JavaInterfacesAttribute(string interfaces)
 		{
-			Interfaces = interfaces;
 		}
-
-		public string Interfaces { get; }
 	}
 }

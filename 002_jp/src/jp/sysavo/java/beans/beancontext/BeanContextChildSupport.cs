@@ -14,10 +14,6 @@ namespace jp.sysavo.java.beans.beancontext
 		[Modifiers(Modifiers.Protected | Modifiers.Transient)]
 		public global::jp.sysavo.java.util.Locale locale;
 
-		public BeanContextChildSupport()
-		{
-		}
-
 		[Modifiers(Modifiers.Protected)]
 		public virtual void initializeBeanContextResources()
 		{

@@ -1,20 +1,18 @@
 namespace jp.sysavo.java.lang.@ref
 {
 	/// <summary>
-	/// Java's reference object: holds its referent and the queue it was registered with.
+	/// Java's reference object: holds its referent.
 	/// </summary>
 	public abstract class Reference
 	{
 		private readonly System.Object referent;
-		private readonly ReferenceQueue queue;
 
 		/// <summary>
-		/// The queue may be null, for a reference registered with none.
+		/// The queue may be null, for a reference registered with none; nothing reads it, so it is not kept.
 		/// </summary>
 		protected Reference(System.Object referent, ReferenceQueue q)
 		{
 			this.referent = referent;
-			this.queue = q;
 		}
 
 		/// <summary>
