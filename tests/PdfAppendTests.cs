@@ -209,6 +209,25 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AppendReportsAFailedRunWritesNothingAndBuildsAgainFromTheChangedList()
+		{
+			SelectFolder();
+			Add(0);
+			form.checkOpenPDF.Checked = false;
+			form.TextOutput.Text = Path.Combine(folder, "missing", "out.pdf");
+			Assert.StartsWith("Error while creating PDF: ", Answer(DialogResult.OK, () => Click(form.CommandRun)).Single());
+			Add(1);
+			form.TextOutput.Text = Path.Combine(folder, "out.pdf");
+			Assert.Empty(Answer(DialogResult.OK, () => Click(form.CommandRun)));
+			Assert.Equal(new[] { 101, 201, 202 }, PageWidths(form.TextOutput.Text));
+			form.List2.Items.Add(Path.Combine(folder, "notes.txt"));
+			Add(3);
+			form.TextOutput.Text = Path.Combine(folder, "damaged.pdf");
+			Assert.StartsWith("Error while creating PDF: ", Answer(DialogResult.OK, () => Click(form.CommandRun)).Single());
+			Assert.False(File.Exists(form.TextOutput.Text));
+		}
+
+		[Fact]
 		public void AppendRefusesAnEmptyListOrNameAndOpensTheResultWhenAsked()
 		{
 			form.TextOutput.Text = Path.Combine(folder, "out.pdf");

@@ -1307,14 +1307,14 @@ namespace ConcatPDF
 				// milder one. Cancel on either returns before anything is written.
 				if (List1.Items.Count > 150)
 				{
-					if (Interaction.MsgBox("Processing " + Convert.ToString(List1.Items.Count - 1) + " items will take several minutes to complete.  It is strongly advised that you break up the procedure into smaller blocks.", MsgBoxStyle.OkCancel, null) == MsgBoxResult.Cancel)
+					if (Interaction.MsgBox("Processing " + Convert.ToString(List1.Items.Count) + " items will take several minutes to complete.  It is strongly advised that you break up the procedure into smaller blocks.", MsgBoxStyle.OkCancel, null) == MsgBoxResult.Cancel)
 					{
 						return;
 					} //cancel
 				}
 				else if (List1.Items.Count > 75)
 				{
-					if (Interaction.MsgBox("Processing " + Convert.ToString(List1.Items.Count - 1) + " items may take 1-3 minutes or longer to complete.  You may want to break up the procedure into smaller blocks.", MsgBoxStyle.OkCancel, null) == MsgBoxResult.Cancel)
+					if (Interaction.MsgBox("Processing " + Convert.ToString(List1.Items.Count) + " items may take 1-3 minutes or longer to complete.  You may want to break up the procedure into smaller blocks.", MsgBoxStyle.OkCancel, null) == MsgBoxResult.Cancel)
 					{
 						return;
 					} //cancel
@@ -1338,6 +1338,7 @@ namespace ConcatPDF
 					System.Exception ex = exc;
 					string msg = ex.Message;
 					error = true;
+					notifyTouching();
 					Interaction.MsgBox("Error while creating PDF: " + msg, MsgBoxStyle.ApplicationModal | MsgBoxStyle.Critical, "PDFAppend Error");
 					Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 				}
@@ -1616,7 +1617,8 @@ namespace ConcatPDF
 					ProjectData.SetProjectError(exc);
 					Exception e = exc;
 					ProjectData.ClearProjectError();
-				} //ignore
+					throw;
+				} //a file that cannot be appended fails the whole run
 			}
 			finally
 			{
