@@ -66,6 +66,7 @@ namespace Tests
         {
             Assert.Equal("http://example.com/a?b", JSharpConvert.createURL("http://example.com/a?b").ToString());
             Assert.Equal("http://localhost/x", JSharpConvert.createURL("http", null, "/x").ToString());
+            Assert.Equal("http://example.com/a/c.txt", JSharpConvert.createURL(new java.net.URL("http://example.com/a/b"), "c.txt").ToString());
             Assert.Equal("file:///tmp/a%20b", JSharpConvert.toURL(new Uri("file:///tmp/a b")).ToString());
         }
 

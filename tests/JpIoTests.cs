@@ -79,7 +79,9 @@ namespace Tests
             w.textWriter.Flush();
             Assert.Equal(new byte[] { 0xc6, 0xfc, 0xcb, 0xdc }, ms.ToArray());
             var r = new InputStreamReader(new Source(ms.ToArray()), "EUC_JP");
+            Assert.True(r.ready());
             Assert.Equal("\u65e5\u672c", r.textReader.ReadToEnd());
+            Assert.False(r.ready());
             Assert.Equal("euc-jp", r.getEncoding());
         }
 
@@ -93,6 +95,9 @@ namespace Tests
                 File temp = File.createTempFile("pre", ".dat", new File(dir));
                 Assert.Equal(dir, Path.GetDirectoryName(temp.getPath()));
                 Assert.Matches("^pre.+\\.dat$", Path.GetFileName(temp.getPath()));
+                File inTemp = File.createTempFile("pre", ".dat", null);
+                Assert.Equal(Path.GetFullPath(Path.GetTempPath()).TrimEnd('/'), Path.GetDirectoryName(inTemp.getPath()));
+                System.IO.File.Delete(inTemp.getPath());
                 var made = new File(dir, "new.txt");
                 Assert.True(made.createNewFile());
                 Assert.False(made.createNewFile());

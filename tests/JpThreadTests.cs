@@ -33,6 +33,29 @@ namespace Tests
             Assert.Equal("parent", local.get());
         }
 
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static WeakReference EndedChild(Local local)
+        {
+            var child = new JThread(new Run(() => local.set("own")));
+            InheritableThreadLocal.newChildThread(child);
+            child.start();
+            child.join();
+            return new WeakReference(child);
+        }
+
+        [Fact]
+        public void AnEndedChildThreadIsNotKeptByTheLocals()
+        {
+            var local = new Local();
+            local.set("parent");
+            WeakReference child = EndedChild(local);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            GC.Collect();
+            Assert.False(child.IsAlive);
+            Assert.Equal("parent", local.get());
+        }
+
         [Fact]
         public void HoldsLockIsTrueOnlyInsideTheLock()
         {

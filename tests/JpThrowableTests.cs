@@ -56,6 +56,29 @@ namespace Tests
         }
 
         [Fact]
+        public void ThreadsConvertingForOneNewLoaderAtOnceShareOneType()
+        {
+            for (int round = 0; round < 5; round++)
+            {
+                var loader = new ClasspathClassLoader(typeof(Throwable).Assembly);
+                var types = new object[4];
+                var threads = new System.Threading.Thread[types.Length];
+                for (int i = 0; i < threads.Length; i++)
+                {
+                    int n = i;
+                    threads[n] = new System.Threading.Thread(() =>
+                    {
+                        try { types[n] = ((object)ClasspathThrowableStuff.toIClasspathThrowable(loader, new Exception("x"))).GetType(); }
+                        catch (Exception e) { types[n] = e; }
+                    });
+                }
+                foreach (var t in threads) t.Start();
+                foreach (var t in threads) t.Join();
+                Assert.All(types, t => Assert.Same(types[0], t));
+            }
+        }
+
+        [Fact]
         public void InitCauseFailsASecondTimeAndForItself()
         {
             IClasspathThrowable t = ClasspathThrowableStuff.toIClasspathThrowable(new Exception("x"));

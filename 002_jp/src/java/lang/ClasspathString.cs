@@ -158,7 +158,7 @@ namespace java.lang
                 Encoding e = JSharpStuff.GetEncoding(encodingName);
 				Encoder d = e.GetEncoder();
 				char[] characterBuf = this.value.ToCharArray();
-				int length = d.GetByteCount(characterBuf, 0, characterBuf.Length, false);
+				int length = d.GetByteCount(characterBuf, 0, characterBuf.Length, true);
 				byte[] byteBuf;
 				{
 					if (length < 0) throw new NegativeArraySizeException();

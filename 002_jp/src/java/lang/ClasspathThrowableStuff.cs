@@ -141,18 +141,20 @@ public class ClasspathThrowableStuff
 			if (classLoader == null)
 				classLoader = ClasspathClassLoader.getSystemClassLoader();
 			// Each class loader keeps its own table of class to generated type, so one class
-			// yields one type per loader. The tables are Hashtables updated without locking.
-			if (!classLoaderToTable.Contains(classLoader)) {
-				classLoaderToTable.Add(classLoader, new global::System.Collections.Hashtable());
-			}
-			global::System.Collections.Hashtable table = (global::System.Collections.Hashtable) classLoaderToTable[classLoader];
-			if (!table.Contains(clazz)) {
-				{
-					global::System.Type temp_getInterface = createIClasspathThrowableType(classLoader, clazz);
-					table.Add(clazz, temp_getInterface);
+			// yields one type per loader. The tables are looked up and filled under one lock.
+			lock (classLoaderToTable) {
+				if (!classLoaderToTable.Contains(classLoader)) {
+					classLoaderToTable.Add(classLoader, new global::System.Collections.Hashtable());
 				}
+				global::System.Collections.Hashtable table = (global::System.Collections.Hashtable) classLoaderToTable[classLoader];
+				if (!table.Contains(clazz)) {
+					{
+						global::System.Type temp_getInterface = createIClasspathThrowableType(classLoader, clazz);
+						table.Add(clazz, temp_getInterface);
+					}
+				}
+				return (global::System.Type) table[clazz];
 			}
-			return (global::System.Type) table[clazz];
 		}
 		public static Class createIClasspathThrowable(ClassLoader classLoader, Class clazz)
 		{

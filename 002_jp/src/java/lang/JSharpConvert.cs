@@ -215,12 +215,16 @@ namespace java.lang {
     }
 	
     /// <summary>
-    /// The spec is resolved through createURL first, so a bare file path is already absolute before
-    /// it is joined with the context.
+    /// The spec is resolved against the context; one that cannot be, such as a bare Windows path or
+    /// any spec with a null context, goes through createURL(spec).
     /// </summary>
     [JavaThrownExceptions("1;java/net/MalformedURLException;")]
     public static URL createURL(URL context, string spec) {
-      return new URL(context, createURL(spec).ToString());
+      try {
+        return new URL(context, spec);
+      } catch (MalformedURLException) {
+        return createURL(spec);
+      }
     }
 
     /// <summary>

@@ -32,14 +32,14 @@ namespace jp.sysavo.java.beans
 				if (cl == null)
 				{
 					global::java.io.ObjectInputStream oos = new global::java.io.ObjectInputStream(iss);
-					bb = oos.readObject();
+					try { bb = oos.readObject(); } finally { oos.close(); }
 				}
 				else
 				{
 					// Reads through a stream tied to the given loader, so classes inside the
 					// stream resolve against cl and not the system loader.
 					ClassLoaderObjectInputStream oos = new ClassLoaderObjectInputStream(iss, cl);
-					bb = oos.readObject();
+					try { bb = oos.readObject(); } finally { oos.close(); }
 				}
 			}
 			else

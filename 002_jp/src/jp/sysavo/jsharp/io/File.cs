@@ -84,8 +84,8 @@ namespace jp.sysavo.jsharp.io
         {
             String name = Guid.NewGuid().ToString();
             // The GUID sits between prefix and suffix, so "tmp" and ".dat" give a name like
-            // tmp<guid>.dat inside directory.
-            String fileName = Path.Combine(directory.getPath(), prefix + name + suffix);
+            // tmp<guid>.dat inside directory, or inside the temp folder when directory is null.
+            String fileName = Path.Combine(directory == null ? Path.GetTempPath() : directory.getPath(), prefix + name + suffix);
             String tmpName = Path.GetTempFileName();
             // GetTempFileName creates an empty file, and Move throws if fileName already exists;
             // the GUID in the name keeps that from happening in practice.

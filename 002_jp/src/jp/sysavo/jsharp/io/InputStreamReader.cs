@@ -43,7 +43,7 @@ namespace jp.sysavo.jsharp.io
         {
             if (this.textReader == null)
                 throw new global::java.io.IOException("Closed.");
-            return true;
+            return this.textReader.Peek() >= 0;
         }
 
 
