@@ -13,7 +13,7 @@ public class ClasspathThrowableStuff
 	
 		private static global::System.Reflection.ConstructorInfo ctorClasspathIllegalArgumentException = typeof(ClasspathIllegalArgumentException).GetConstructor(global::System.Type.EmptyTypes);
 		private static global::System.Reflection.ConstructorInfo ctorClasspathIllegalStateException = typeof(ClasspathIllegalStateException).GetConstructor(global::System.Type.EmptyTypes);
-		private static global::System.Reflection.FieldInfo filedSystemErr = typeof(java.lang.System).GetField("err");
+		private static global::System.Reflection.FieldInfo fieldSystemErr = typeof(java.lang.System).GetField("err");
 		private static global::System.Reflection.MethodInfo methodClasspathThrowableStuffStackTraceString = typeof(ClasspathThrowableStuff).GetMethod("stackTraceString");
 		private static global::System.Reflection.MethodInfo methodClasspathThrowableStuffCloneStackTrace = typeof(ClasspathThrowableStuff).GetMethod("cloneStackTrace");
 		private static global::System.Reflection.MethodInfo methodPrintStreamPrintString = typeof(java.io.PrintStream).GetMethod("print", new global::System.Type[]{typeof(global::System.String)});
@@ -28,9 +28,8 @@ public class ClasspathThrowableStuff
 		{
 			// Negative counts raise the Java NegativeArraySizeException rather than the .NET
 			// overflow error, so callers see Java semantics.
-			int _Number = number;
-			if(_Number < 0) throw new NegativeArraySizeException();
-			global::System.Reflection.Emit.Label[] result = new global::System.Reflection.Emit.Label[_Number];
+			if(number < 0) throw new NegativeArraySizeException();
+			global::System.Reflection.Emit.Label[] result = new global::System.Reflection.Emit.Label[number];
 			for (global::System.Int32 i = 0; i < result.Length; i++)
 			{
 				result[i] = g.DefineLabel();
@@ -95,36 +94,18 @@ public class ClasspathThrowableStuff
 			// constructor is used, and both are emitted on every generated type.
 			if (message == null)
 			{
-				int _Number1 = 0;
-				if (_Number1 < 0) throw new NegativeArraySizeException();
-				parameterTypes = new global::System.Type[_Number1];
-				int _Number = 0;
-				if (_Number < 0) throw new NegativeArraySizeException();
-				ctorArgs = new global::System.Object[_Number];
+				parameterTypes = global::System.Type.EmptyTypes;
+				ctorArgs = new global::System.Object[0];
 			}
 			else
 			{
-				{
-					int _Number2 = 1;
-					if (_Number2 < 0) throw new NegativeArraySizeException();
-					global::System.Type[] temp_Type_Array = new global::System.Type[_Number2];
-					temp_Type_Array[0] = Class.ToType(Class.FromType(typeof(global::System.String)));
-					parameterTypes = temp_Type_Array;
-				}
-				{
-					int _Number = 1;
-					if (_Number < 0) throw new NegativeArraySizeException();
-					global::System.Object[] temp_Object_Array = new global::System.Object[_Number];
-					temp_Object_Array[0] = message;
-					ctorArgs = temp_Object_Array;
-				}
+				parameterTypes = new global::System.Type[]{typeof(global::System.String)};
+				ctorArgs = new global::System.Object[]{message};
 			}
 			// The parameter types must match one of the two constructors defined in
 			// createIClasspathThrowableType, or GetConstructor returns null.
 			global::System.Reflection.ConstructorInfo ctor = iClasspathThrowableType.GetConstructor(parameterTypes);
-			global::System.Object temp_object = ctor.Invoke(ctorArgs);
-			IClasspathThrowable result = (IClasspathThrowable) temp_object;
-			return result;
+			return (IClasspathThrowable) ctor.Invoke(ctorArgs);
 		}
 		/// <summary> Creates and returns the .NET type implementing <code>IClasspathThrowable</code>.
 		/// Results are cached per class loader.
@@ -148,18 +129,14 @@ public class ClasspathThrowableStuff
 				}
 				global::System.Collections.Hashtable table = (global::System.Collections.Hashtable) classLoaderToTable[classLoader];
 				if (!table.Contains(clazz)) {
-					{
-						global::System.Type temp_getInterface = createIClasspathThrowableType(classLoader, clazz);
-						table.Add(clazz, temp_getInterface);
-					}
+					table.Add(clazz, createIClasspathThrowableType(classLoader, clazz));
 				}
 				return (global::System.Type) table[clazz];
 			}
 		}
 		public static Class createIClasspathThrowable(ClassLoader classLoader, Class clazz)
 		{
-			global::System.Type temp_Type = createIClasspathThrowableType(classLoader, clazz);
-			return Class.FromType(temp_Type);
+			return Class.FromType(createIClasspathThrowableType(classLoader, clazz));
 		}
 		/// <summary>
 		/// Emits a public subclass of the given Throwable class that implements the Java cause and
@@ -173,17 +150,14 @@ public class ClasspathThrowableStuff
 			global::System.String mangledId = global::System.Guid.NewGuid().ToString().Replace("-", "");
 			ModuleBuilder mb = ab.DefineDynamicModule("Module" + mangledId);
 			TypeBuilder tb = mb.DefineType("$CreateIClasspathThrowable_" + mangledId, TypeAttributes.Public, baseClass, interfacesIClasspathThrowable);
-			global::System.Reflection.Emit.FieldBuilder causeField = tb.DefineField("cause", Class.ToType(Class.FromType(typeof(Throwable))), FieldAttributes.Public);
-			global::System.Reflection.Emit.FieldBuilder stackTraceField = tb.DefineField("stackTrace", Class.ToType(Class.FromType(typeof(StackTraceElement[]))), FieldAttributes.Public);
+			global::System.Reflection.Emit.FieldBuilder causeField = tb.DefineField("cause", typeof(Throwable), FieldAttributes.Public);
+			global::System.Reflection.Emit.FieldBuilder stackTraceField = tb.DefineField("stackTrace", typeof(StackTraceElement[]), FieldAttributes.Public);
 			// The VM state is not serialized, so a deserialized instance falls back to an empty
 			// stack trace in getStackTrace.
-			global::System.Reflection.Emit.FieldBuilder vmStateField = tb.DefineField("vmState", Class.ToType(Class.FromType(typeof(VMThrowable))), FieldAttributes.Private | FieldAttributes.NotSerialized);
+			global::System.Reflection.Emit.FieldBuilder vmStateField = tb.DefineField("vmState", typeof(VMThrowable), FieldAttributes.Private | FieldAttributes.NotSerialized);
 			{
 				{
-					int _Number = 0;
-					if (_Number < 0) throw new NegativeArraySizeException();
-					global::System.Type[] temp_Type_Array = new global::System.Type[_Number];
-					global::System.Type[] parameterTypes = temp_Type_Array;
+					global::System.Type[] parameterTypes = global::System.Type.EmptyTypes;
 					
 					ConstructorBuilders b1 = new ConstructorBuilders(tb, baseClass, parameterTypes);
 					ILGenerator ig = b1.builder.GetILGenerator();
@@ -198,11 +172,7 @@ public class ClasspathThrowableStuff
 					ig.Emit(OpCodes.Ret);
 				}
 				{
-					int _Number = 1;
-					if (_Number < 0) throw new NegativeArraySizeException();
-					global::System.Type[] temp_Type_Array2 = new global::System.Type[_Number];
-					temp_Type_Array2[0] = Class.ToType(Class.FromType(typeof(global::System.String)));
-					global::System.Type[] parameterTypes = temp_Type_Array2;
+					global::System.Type[] parameterTypes = new global::System.Type[]{typeof(global::System.String)};
 					
 					ConstructorBuilders b1 = new ConstructorBuilders(tb, baseClass, parameterTypes);
 					ILGenerator ig = b1.builder.GetILGenerator();
@@ -218,7 +188,7 @@ public class ClasspathThrowableStuff
 			{
 				// Returns null while the cause still holds the self sentinel, otherwise the stored
 				// cause.
-				global::System.Reflection.Emit.MethodBuilder mb1 = tb.DefineMethod("getCause", MethodAttributes.Public | MethodAttributes.Virtual, CallingConventions.Standard, Class.ToType(Class.FromType(typeof(Throwable))), new global::System.Type[]{});
+				global::System.Reflection.Emit.MethodBuilder mb1 = tb.DefineMethod("getCause", MethodAttributes.Public | MethodAttributes.Virtual, CallingConventions.Standard, typeof(Throwable), new global::System.Type[]{});
 				global::System.Reflection.Emit.ILGenerator ig = mb1.GetILGenerator();
 				global::System.Reflection.Emit.Label[] labels = defineLabels(ig, 2);
 				ig.Emit(OpCodes.Ldarg_0);
@@ -237,19 +207,19 @@ public class ClasspathThrowableStuff
 				// initCause throws IllegalArgumentException when the argument is this object and
 				// IllegalStateException once the cause is no longer the sentinel, so it succeeds
 				// at most once. It returns this.
-				global::System.Reflection.Emit.MethodBuilder mb1 = tb.DefineMethod("initCause", MethodAttributes.Public | MethodAttributes.Virtual, CallingConventions.Standard, Class.ToType(Class.FromType(typeof(Throwable))), new global::System.Type[]{Class.ToType(Class.FromType(typeof(Throwable)))});
+				global::System.Reflection.Emit.MethodBuilder mb1 = tb.DefineMethod("initCause", MethodAttributes.Public | MethodAttributes.Virtual, CallingConventions.Standard, typeof(Throwable), new global::System.Type[]{typeof(Throwable)});
 				global::System.Reflection.Emit.ILGenerator ig = mb1.GetILGenerator();
 				global::System.Reflection.Emit.Label[] labels = defineLabels(ig, 2);
 				ig.Emit(OpCodes.Ldarg_1);
 				ig.Emit(OpCodes.Ldarg_0);
 				ig.Emit(OpCodes.Bne_Un_S, labels[0]);
-				ig.ThrowException(Class.ToType(Class.FromType(typeof(ClasspathIllegalArgumentException))));
+				ig.ThrowException(typeof(ClasspathIllegalArgumentException));
 				ig.MarkLabel(labels[0]);
 				ig.Emit(OpCodes.Ldarg_0);
 				ig.Emit(OpCodes.Ldfld, causeField);
 				ig.Emit(OpCodes.Ldarg_0);
 				ig.Emit(OpCodes.Beq_S, labels[1]);
-				ig.ThrowException(Class.ToType(Class.FromType(typeof(ClasspathIllegalStateException))));
+				ig.ThrowException(typeof(ClasspathIllegalStateException));
 				ig.MarkLabel(labels[1]);
 				ig.Emit(OpCodes.Ldarg_0);
 				ig.Emit(OpCodes.Ldarg_1);
@@ -260,7 +230,7 @@ public class ClasspathThrowableStuff
 			global::System.Reflection.Emit.MethodBuilder printStackTraceToStream;
 			{
 				// Writes the whole formatted text, causes included, in a single print call.
-				global::System.Reflection.Emit.MethodBuilder mb1 = tb.DefineMethod("printStackTrace", MethodAttributes.Public | MethodAttributes.Virtual, CallingConventions.Standard, Class.ToType(Class.FromType(typeof(void))), new global::System.Type[]{Class.ToType(Class.FromType(typeof(java.io.PrintStream)))});
+				global::System.Reflection.Emit.MethodBuilder mb1 = tb.DefineMethod("printStackTrace", MethodAttributes.Public | MethodAttributes.Virtual, CallingConventions.Standard, typeof(void), new global::System.Type[]{typeof(java.io.PrintStream)});
 				printStackTraceToStream = mb1;
 				global::System.Reflection.Emit.ILGenerator ig = mb1.GetILGenerator();
 				ig.Emit(OpCodes.Ldarg_1);
@@ -272,15 +242,15 @@ public class ClasspathThrowableStuff
 			{
 				// Forwards System.err to the PrintStream overload through a virtual call, so
 				// subclasses that override the stream version are still honoured.
-				global::System.Reflection.Emit.MethodBuilder mb1 = tb.DefineMethod("printStackTrace", MethodAttributes.Public | MethodAttributes.Virtual, CallingConventions.Standard, Class.ToType(Class.FromType(typeof(void))), new global::System.Type[]{});
+				global::System.Reflection.Emit.MethodBuilder mb1 = tb.DefineMethod("printStackTrace", MethodAttributes.Public | MethodAttributes.Virtual, CallingConventions.Standard, typeof(void), new global::System.Type[]{});
 				global::System.Reflection.Emit.ILGenerator ig = mb1.GetILGenerator();
 				ig.Emit(OpCodes.Ldarg_0);
-				ig.Emit(OpCodes.Ldsfld, filedSystemErr);
+				ig.Emit(OpCodes.Ldsfld, fieldSystemErr);
 				ig.Emit(OpCodes.Callvirt, printStackTraceToStream);
 				ig.Emit(OpCodes.Ret);
 			}
 			{
-				global::System.Reflection.Emit.MethodBuilder mb1 = tb.DefineMethod("printStackTrace", MethodAttributes.Public | MethodAttributes.Virtual, CallingConventions.Standard, Class.ToType(Class.FromType(typeof(void))), new global::System.Type[]{Class.ToType(Class.FromType(typeof(java.io.PrintWriter)))});
+				global::System.Reflection.Emit.MethodBuilder mb1 = tb.DefineMethod("printStackTrace", MethodAttributes.Public | MethodAttributes.Virtual, CallingConventions.Standard, typeof(void), new global::System.Type[]{typeof(java.io.PrintWriter)});
 				global::System.Reflection.Emit.ILGenerator ig = mb1.GetILGenerator();
 				ig.Emit(OpCodes.Ldarg_1);
 				ig.Emit(OpCodes.Ldarg_0);
@@ -291,7 +261,7 @@ public class ClasspathThrowableStuff
 			{
 				// Captures fresh VM state and drops any cached trace so that getStackTrace
 				// rebuilds it.
-				ILGenerator ig = tb.DefineMethod("fillInStackTrace", MethodAttributes.Public | MethodAttributes.Virtual, CallingConventions.Standard, Class.ToType(Class.FromType(typeof(Throwable))), new global::System.Type[]{}).GetILGenerator();
+				ILGenerator ig = tb.DefineMethod("fillInStackTrace", MethodAttributes.Public | MethodAttributes.Virtual, CallingConventions.Standard, typeof(Throwable), new global::System.Type[]{}).GetILGenerator();
 				ig.Emit(OpCodes.Ldarg_0);
 				ig.Emit(OpCodes.Ldarg_0);
 				ig.Emit(OpCodes.Call, methodVMThrowableFillInStackTrace);
@@ -306,7 +276,7 @@ public class ClasspathThrowableStuff
 				// The trace is resolved lazily from the VM state and then cached, and the VM state
 				// is cleared afterwards so it is converted only once. With neither present, an
 				// empty array is cached instead of null.
-				ILGenerator ig = tb.DefineMethod("getStackTrace", MethodAttributes.Public | MethodAttributes.Virtual, CallingConventions.Standard, Class.ToType(Class.FromType(typeof(StackTraceElement[]))), new global::System.Type[]{}).GetILGenerator();
+				ILGenerator ig = tb.DefineMethod("getStackTrace", MethodAttributes.Public | MethodAttributes.Virtual, CallingConventions.Standard, typeof(StackTraceElement[]), new global::System.Type[]{}).GetILGenerator();
 				global::System.Reflection.Emit.Label[] labels = defineLabels(ig, 2);
 				ig.Emit(OpCodes.Ldarg_0);
 				ig.Emit(OpCodes.Ldfld, stackTraceField);
@@ -316,7 +286,7 @@ public class ClasspathThrowableStuff
 				ig.Emit(OpCodes.Brtrue_S, labels[1]);
 				ig.Emit(OpCodes.Ldarg_0);
 				ig.Emit(OpCodes.Ldc_I4_0);
-				ig.Emit(OpCodes.Newarr, Class.ToType(Class.FromType(typeof(StackTraceElement))));
+				ig.Emit(OpCodes.Newarr, typeof(StackTraceElement));
 				ig.Emit(OpCodes.Stfld, stackTraceField);
 				ig.Emit(OpCodes.Br_S, labels[0]);
 				ig.MarkLabel(labels[1]);
@@ -337,15 +307,14 @@ public class ClasspathThrowableStuff
 			{
 				// Stores a defensive copy, which also rejects null elements through
 				// cloneStackTrace.
-				ILGenerator ig = tb.DefineMethod("setStackTrace", MethodAttributes.Public | MethodAttributes.Virtual, CallingConventions.Standard, Class.ToType(Class.FromType(typeof(void))), new global::System.Type[]{Class.ToType(Class.FromType(typeof(StackTraceElement[])))}).GetILGenerator();
+				ILGenerator ig = tb.DefineMethod("setStackTrace", MethodAttributes.Public | MethodAttributes.Virtual, CallingConventions.Standard, typeof(void), new global::System.Type[]{typeof(StackTraceElement[])}).GetILGenerator();
 				ig.Emit(OpCodes.Ldarg_0);
 				ig.Emit(OpCodes.Ldarg_1);
 				ig.Emit(OpCodes.Call, methodClasspathThrowableStuffCloneStackTrace);
 				ig.Emit(OpCodes.Stfld, stackTraceField);
 				ig.Emit(OpCodes.Ret);
 			}
-			global::System.Type type = tb.CreateType();
-			return type;
+			return tb.CreateType();
 		}
 		/// <summary>
 		/// Builds the Java-style text, following the getCause chain with one "Caused by:" section
@@ -358,39 +327,33 @@ public class ClasspathThrowableStuff
 			
 			StackTraceElement[] stack = t.getStackTrace();
 			stackTraceStringBuffer(sb, ObjectImpl.toString(t), stack, 0);
+			for (Throwable cause = t.getCause(); cause != null;)
 			{
+				sb.append("Caused by: ");
+				StackTraceElement[] parentStack = stack;
+				stack = (cause is IClasspathThrowable) ? ((IClasspathThrowable) cause).getStackTrace() : new StackTraceElement[0];
+				if (parentStack == null || parentStack.Length == 0)
 				{
-					for (Throwable cause = t.getCause(); cause != null;)
-					{
-						sb.append("Caused by: ");
-						StackTraceElement[] parentStack = stack;
-						StackTraceElement[] temp_StackTraceElement_Array = (cause is IClasspathThrowable) ? ((IClasspathThrowable) cause).getStackTrace() : new StackTraceElement[0];
-						stack = temp_StackTraceElement_Array;
-						if (parentStack == null || parentStack.Length == 0)
-						{
-							stackTraceStringBuffer(sb, cause.ToString(), stack, 0);
-						}
-						else
-						{
-							int equal = 0;
-							// Counts the frames a cause shares with its enclosing trace, comparing
-							// from the bottom up. The loop stops at index 0, so the top frame is
-							// never counted. For example, stacks of 5 and 7 frames whose last 3
-							// match give equal = 3.
-							for (int i1 = stack.Length - 1, j = parentStack.Length - 1; i1 > 0 && j > 0;i1--, j--)
-							{
-								if (stack[i1].Equals(parentStack[j]))
-									equal++;
-								else
-									break;
-							}
-							
-							stackTraceStringBuffer(sb, cause.ToString(), stack, equal);
-						}
-						Throwable temp_Throwable = (cause is IClasspathThrowable) ? ((IClasspathThrowable) cause).getCause() : null;
-						cause = temp_Throwable;
-					}
+					stackTraceStringBuffer(sb, cause.ToString(), stack, 0);
 				}
+				else
+				{
+					int equal = 0;
+					// Counts the frames a cause shares with its enclosing trace, comparing
+					// from the bottom up. The loop stops at index 0, so the top frame is
+					// never counted. For example, stacks of 5 and 7 frames whose last 3
+					// match give equal = 3.
+					for (int i1 = stack.Length - 1, j = parentStack.Length - 1; i1 > 0 && j > 0;i1--, j--)
+					{
+						if (stack[i1].Equals(parentStack[j]))
+							equal++;
+						else
+							break;
+					}
+					
+					stackTraceStringBuffer(sb, cause.ToString(), stack, equal);
+				}
+				cause = (cause is IClasspathThrowable) ? ((IClasspathThrowable) cause).getCause() : null;
 			}
 			return sb.ToString();
 		}
@@ -406,15 +369,13 @@ public class ClasspathThrowableStuff
 			}
 			else
 			{
+				// Only the first Length - equal frames are printed, and the shared tail is
+				// collapsed into "...N more".
+				for (int i = 0; i < stack.Length - equal; i++)
 				{
-					// Only the first Length - equal frames are printed, and the shared tail is
-					// collapsed into "...N more".
-					for (int i = 0; i < stack.Length - equal; i++)
-					{
-						sb.append("   at ");
-						sb.append((stack[i] != null) ? stack[i].ToString() : "<<Unknown>>");
-						sb.append(ln);
-					}
+					sb.append("   at ");
+					sb.append((stack[i] != null) ? stack[i].ToString() : "<<Unknown>>");
+					sb.append(ln);
 				}
 				if (equal > 0)
 				{
@@ -432,9 +393,7 @@ public class ClasspathThrowableStuff
 		public static StackTraceElement[] cloneStackTrace(StackTraceElement[] stackTrace)
 		{
 			int i = stackTrace.Length;
-			int _Number = i;
-			if (_Number < 0) throw new NegativeArraySizeException();
-			StackTraceElement[] copy = new StackTraceElement[_Number];
+			StackTraceElement[] copy = new StackTraceElement[i];
 			while (--i >= 0)
 			{
 				copy[i] = stackTrace[i];
