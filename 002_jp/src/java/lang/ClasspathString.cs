@@ -26,10 +26,10 @@ namespace java.lang
         {
 			global::System.String s = o as global::System.String;
 			if (s != null)
-				return this.compareTo((global::System.String)s);
+				return this.compareTo(s);
 			ClasspathString s2 = o as ClasspathString;
 			if (s2 != null) 
-				return this.compareTo((ClasspathString)s2);
+				return this.compareTo(s2);
 			// Any other type is rejected, as Comparable requires.
 			throw new ClassCastException();
         }
@@ -123,24 +123,14 @@ namespace java.lang
 		{
 			global::System.Text.Encoding e = JSharpStuff.GetEncoding(encodingName);
 			global::System.Text.Decoder d = e.GetDecoder();
-			byte[] byteBuf;
-			{
-				int length = bytes.Length;
-				if (length < 0) throw new NegativeArraySizeException();
-				byteBuf = new byte[length];
-			}
+			byte[] byteBuf = new byte[bytes.Length];
 			for(int ii = 0; ii < byteBuf.Length; ii++)
 			{
 				// The cast keeps the bit pattern, so a signed byte of -1 becomes 255.
 				byteBuf[ii] = (byte) bytes[ii];
 			}
 			int characterCount = d.GetCharCount(byteBuf, 0, byteBuf.Length);
-			char[] characterBuf;
-			{
-				int length = characterCount;
-				if (length < 0) throw new NegativeArraySizeException();
-				characterBuf = new char[length];
-			}
+			char[] characterBuf = new char[characterCount];
 			d.GetChars(byteBuf, 0, byteBuf.Length, characterBuf, 0);
 			this.value = new global::System.String(characterBuf);
 		}
@@ -159,18 +149,9 @@ namespace java.lang
 				Encoder d = e.GetEncoder();
 				char[] characterBuf = this.value.ToCharArray();
 				int length = d.GetByteCount(characterBuf, 0, characterBuf.Length, true);
-				byte[] byteBuf;
-				{
-					if (length < 0) throw new NegativeArraySizeException();
-					byteBuf = new byte[length];
-				}
+				byte[] byteBuf = new byte[length];
 				d.GetBytes(characterBuf, 0, characterBuf.Length, byteBuf, 0, true);
-				sbyte[] bytes;
-				{
-					length = byteBuf.Length;
-					if (length < 0) throw new NegativeArraySizeException();
-					bytes = new sbyte[length];
-				}
+				sbyte[] bytes = new sbyte[byteBuf.Length];
 				for(int ii = 0; ii < byteBuf.Length; ii++)
 				{
 					bytes[ii] = (sbyte) byteBuf[ii];

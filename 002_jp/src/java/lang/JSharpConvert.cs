@@ -9,7 +9,7 @@ using Color = java.awt.Color;
 using Enumeration = jp.sysavo.java.util.Enumeration;
 using Font = java.awt.Font;
 using File = java.io.File;
-using JavaFont = System.Drawing.Font;
+using DrawingFont = System.Drawing.Font;
 using java.net;
 using Point = java.awt.Point;
 using Rectangle = java.awt.Rectangle;
@@ -119,7 +119,7 @@ namespace java.lang {
     /// Only Bold and Italic map to Java style bits. The fractional size goes through
     /// Utilities.floatToInt, so a size such as 10.5 loses its fraction.
     /// </summary>
-    public static Font toFont(JavaFont font) {
+    public static Font toFont(DrawingFont font) {
       int style = 0;
       if (font.Bold) {
 	style |= Font.BOLD;
@@ -265,7 +265,7 @@ namespace java.lang {
     [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public virtual object MemberwiseClone() {
       com.ms.vjsharp.lang.ObjectImpl.clone(this);
-      return (object)base.MemberwiseClone();
+      return base.MemberwiseClone();
     }
     [JavaFlags(4227073)]
     public override string ToString() {

@@ -135,7 +135,7 @@ namespace java.lang {
     [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public virtual object MemberwiseClone() {
       com.ms.vjsharp.lang.ObjectImpl.clone(this);
-      return (object)base.MemberwiseClone();
+      return base.MemberwiseClone();
     }
     [JavaFlags(4227073)]
     public override string ToString() {

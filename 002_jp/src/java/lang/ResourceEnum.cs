@@ -157,12 +157,12 @@ namespace java.lang {
       }
 
       global::System.IO.Stream stream = null;
-      if ((object)stream == null && doneAState < DONE_A_FPATH) {
+      if (stream == null && doneAState < DONE_A_FPATH) {
 	doneAState = DONE_A_FPATH;
 	stream = assembly.GetManifestResourceStream(fpath);
       }
       try {
-        if ((object)stream != null) {
+        if (stream != null) {
 	  string directory = Path.Combine(resourceRoot.directory, assembly.FullName);
 	  string writerFilePath = Path.Combine(directory, fpath);
 	  if (File.Exists(writerFilePath)) {
@@ -186,7 +186,7 @@ namespace java.lang {
       } catch (MalformedURLException) {
 	return null;
       } finally {
-	if ((object)stream != null) {
+	if (stream != null) {
 	  stream.Close();
 	}
       }
@@ -286,7 +286,7 @@ namespace java.lang {
     [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public virtual object MemberwiseClone() {
       com.ms.vjsharp.lang.ObjectImpl.clone(this);
-      return (object)base.MemberwiseClone();
+      return base.MemberwiseClone();
     }
     [JavaFlags(4227073)]
     public override string ToString() {

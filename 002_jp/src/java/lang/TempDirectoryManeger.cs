@@ -16,7 +16,7 @@ namespace java.lang {
     [JavaFlags(4227076)]
     public virtual object MemberwiseClone() {
       com.ms.vjsharp.lang.ObjectImpl.clone(this);
-      return (object)base.MemberwiseClone();
+      return base.MemberwiseClone();
     }
     [JavaFlags(4227073)]
     public override string ToString() {

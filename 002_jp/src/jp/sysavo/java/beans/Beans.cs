@@ -23,23 +23,23 @@ namespace jp.sysavo.java.beans
 		[Throws("java.io.IOException,java.lang.ClassNotFoundException")]
 		public static object instantiate(global::java.lang.ClassLoader cl, string beanName)
 		{
-			object bb;
+			object bean;
 			// Turns dots in the name into slashes, for example "a.b.C" becomes "a/b/C.ser". A null
 			// loader means the system resource lookup is used.
-			global::java.io.InputStream iss = cl == null ? global::java.lang.ClasspathClassLoader.GetSystemResourceAsStream(beanName.Replace('.', '/') + ".ser") : global::java.lang.JSharpStuff.GetResourceAsStream(cl, beanName.Replace('.', '/') + ".ser");
-			if (iss != null)
+			global::java.io.InputStream stream = cl == null ? global::java.lang.ClasspathClassLoader.GetSystemResourceAsStream(beanName.Replace('.', '/') + ".ser") : global::java.lang.JSharpStuff.GetResourceAsStream(cl, beanName.Replace('.', '/') + ".ser");
+			if (stream != null)
 			{
 				if (cl == null)
 				{
-					global::java.io.ObjectInputStream oos = new global::java.io.ObjectInputStream(iss);
-					try { bb = oos.readObject(); } finally { oos.close(); }
+					global::java.io.ObjectInputStream ois = new global::java.io.ObjectInputStream(stream);
+					try { bean = ois.readObject(); } finally { ois.close(); }
 				}
 				else
 				{
 					// Reads through a stream tied to the given loader, so classes inside the
 					// stream resolve against cl and not the system loader.
-					ClassLoaderObjectInputStream oos = new ClassLoaderObjectInputStream(iss, cl);
-					try { bb = oos.readObject(); } finally { oos.close(); }
+					ClassLoaderObjectInputStream ois = new ClassLoaderObjectInputStream(stream, cl);
+					try { bean = ois.readObject(); } finally { ois.close(); }
 				}
 			}
 			else
@@ -48,48 +48,48 @@ namespace jp.sysavo.java.beans
 				{
 					// If the class cannot be found, ClassNotFoundException propagates to the
 					// caller and is not caught here.
-					global::java.lang.Class cbb = global::java.lang.Class.forName(beanName);
+					global::java.lang.Class beanClass = global::java.lang.Class.forName(beanName);
 					try
 					{
-						bb = cbb.newInstance();
+						bean = beanClass.newInstance();
 					}
 					catch (global::java.lang.IllegalAccessException )
 					{
 						// Access and instantiation failures are swallowed and produce a null
 						// result instead of an exception.
-						bb = null;
+						bean = null;
 					}
 					catch (global::java.lang.InstantiationException )
 					{
-						bb = null;
+						bean = null;
 					}
 				}
 				else
 				{
-					global::java.lang.Class cbb = cl.loadClass(beanName);
+					global::java.lang.Class beanClass = cl.loadClass(beanName);
 					try
 					{
-						bb = cbb.newInstance();
+						bean = beanClass.newInstance();
 					}
 					catch (global::java.lang.IllegalAccessException )
 					{
-						bb = null;
+						bean = null;
 					}
 					catch (global::java.lang.InstantiationException )
 					{
-						bb = null;
+						bean = null;
 					}
 				}
 			}
 			// A null result never matches, so a failed creation skips this block and returns null.
-			if (bb is global::jp.sysavo.java.applet.Applet)
+			if (bean is global::jp.sysavo.java.applet.Applet)
 			{
-				global::jp.sysavo.java.applet.Applet nbb = (global::jp.sysavo.java.applet.Applet) bb;
+				global::jp.sysavo.java.applet.Applet applet = (global::jp.sysavo.java.applet.Applet) bean;
 				// init runs only on a freshly constructed applet. One restored from a ".ser"
 				// stream is returned without being initialised.
-				if (iss == null) nbb.init();
+				if (stream == null) applet.init();
 			}
-			return bb;
+			return bean;
 		} // instantiate(ClassLoader, String)
 
 		/// <summary>
