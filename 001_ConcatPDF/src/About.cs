@@ -85,12 +85,12 @@ namespace ConcatPDF
             {
                 // A new delegate is made on each call, but delegates with the same target and
                 // method compare equal, so -= still removes the earlier subscription.
-                EventHandler obj1 = CommandClose_Click;
+                EventHandler handler = CommandClose_Click;
                 // The handler is moved from the old button to the new one. Reassigning the same
                 // button removes it and then adds it back, so Click is never handled twice.
                 if (_CommandClose != null)
                 {
-                    _CommandClose.Click -= obj1;
+                    _CommandClose.Click -= handler;
                 }
 
                 // The setter locks on this form instance because of
@@ -98,7 +98,7 @@ namespace ConcatPDF
                 _CommandClose = value;
                 if (_CommandClose != null)
                 {
-                    _CommandClose.Click += obj1;
+                    _CommandClose.Click += handler;
                 }
 
             }
@@ -218,18 +218,18 @@ namespace ConcatPDF
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                LinkLabelLinkClickedEventHandler obj1 = LinkLabel1_LinkClicked;
+                LinkLabelLinkClickedEventHandler handler = LinkLabel1_LinkClicked;
                 // This works like the CommandClose setter: LinkClicked stays attached to only the
                 // current LinkLabel.
                 if (_LinkLabel1 != null)
                 {
-                    _LinkLabel1.LinkClicked -= obj1;
+                    _LinkLabel1.LinkClicked -= handler;
                 }
 
                 _LinkLabel1 = value;
                 if (_LinkLabel1 != null)
                 {
-                    _LinkLabel1.LinkClicked += obj1;
+                    _LinkLabel1.LinkClicked += handler;
                 }
 
             }

@@ -1238,8 +1238,7 @@ namespace ConcatPDF
 			catch (System.Exception exc)
 			{
 				Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(exc);
-				System.Exception ex = exc;
-				Interaction.MsgBox(ex.Message + " ST " + ex.StackTrace + " OBJ " + ex.Source, MsgBoxStyle.OkOnly, null);
+				Interaction.MsgBox(exc.Message + " ST " + exc.StackTrace + " OBJ " + exc.Source, MsgBoxStyle.OkOnly, null);
 				Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 			}
 		}
@@ -1290,7 +1289,7 @@ namespace ConcatPDF
 			{
 				Interaction.MsgBox("Append Files has not been specified.", MsgBoxStyle.Exclamation, null);
 			}
-			else if (Operators.CompareString(Strings.Trim(System.Convert.ToString(TextOutput.Text)), "", false) == 0)
+			else if (Operators.CompareString(Strings.Trim(TextOutput.Text), "", false) == 0)
 			{
 				Interaction.MsgBox("Output File must be specified.", MsgBoxStyle.Exclamation, null);
 				this.TextOutput.Focus();
@@ -1301,7 +1300,7 @@ namespace ConcatPDF
 				// "out.pdf", but "a.PDF.txt" is left as it is.
 				if (Strings.InStr(1, TextOutput.Text, ".pdf", CompareMethod.Text) == 0)
 				{
-					TextOutput.Text = System.Convert.ToString(TextOutput.Text) + ".pdf";
+					TextOutput.Text = TextOutput.Text + ".pdf";
 				}
 				// The warnings are tiered. Over 150 items gets the stronger one, 76 to 150 the
 				// milder one. Cancel on either returns before anything is written.
@@ -1335,8 +1334,7 @@ namespace ConcatPDF
 				catch (System.Exception exc)
 				{
 					Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(exc);
-					System.Exception ex = exc;
-					string msg = ex.Message;
+					string msg = exc.Message;
 					error = true;
 					notifyTouching();
 					Interaction.MsgBox("Error while creating PDF: " + msg, MsgBoxStyle.ApplicationModal | MsgBoxStyle.Critical, "PDFAppend Error");
@@ -1353,7 +1351,6 @@ namespace ConcatPDF
 					catch (System.Exception exc2)
 					{
 						Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(exc2);
-						System.Exception ex = exc2;
 						Interaction.MsgBox("Cannot Open PDF file", MsgBoxStyle.ApplicationModal | MsgBoxStyle.Critical, "PDFAppend Error");
 						Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 					}
@@ -1379,16 +1376,10 @@ namespace ConcatPDF
 		/// </summary>
 		private void CommandSelectAll_Click(object eventSender, System.EventArgs eventArgs)
 		{
-			object i = null;
+			var lastIndex = List2.Items.Count - 1;
+			for (int i = 0; i <= lastIndex; i++)
 			{
-				var lastIndex = List2.Items.Count - 1;
-				i = 0;
-				// The counter is an object, so the comparison and increment go through the VB
-				// late-bound operators and are converted back to int for SetSelected.
-				for (; Operators.ConditionalCompareObjectLessEqual(i, lastIndex, false); i = Operators.AddObject(i, 1))
-				{
-					List2.SetSelected(Conversions.ToInteger(i), true);
-				}
+				List2.SetSelected(i, true);
 			}
 		}
 
@@ -1407,7 +1398,6 @@ namespace ConcatPDF
 				catch (System.Exception exc)
 				{
 					Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(exc);
-					System.Exception ex = exc;
 					Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 				}
 
@@ -1450,8 +1440,7 @@ namespace ConcatPDF
 			catch (Exception exc)
 			{
 				ProjectData.SetProjectError(exc);
-				Exception e = exc;
-				ErrorMessage.Show(e);
+				ErrorMessage.Show(exc);
 				ProjectData.ClearProjectError();
 			} //handle error
 			finally
@@ -1467,10 +1456,9 @@ namespace ConcatPDF
 		/// </summary>
 		private string FileNameAsString(string path)
 		{
-			string tempPath = path, split_chars = "\\/", result;
-			var parts = tempPath.Split(split_chars.ToCharArray());
-			result = parts[parts.Length - 1];
-			return result;
+			string split_chars = "\\/";
+			var parts = path.Split(split_chars.ToCharArray());
+			return parts[parts.Length - 1];
 		}
 
 		/// <summary>
@@ -1482,8 +1470,7 @@ namespace ConcatPDF
 		{
 			int nth = Conversions.ToInteger(restoreNumber.Pop());
 
-			var count = nth;
-			for (int i = 1; i <= count; i++)
+			for (int i = 1; i <= nth; i++)
 			{
 				string item = Conversions.ToString(restoreItem.Pop());
 				// Items removed since then, through Remove or a List1 change, are skipped. Remove
@@ -1508,7 +1495,6 @@ namespace ConcatPDF
 
 		private void LabelSupport_Click(object eventSender, System.EventArgs eventArgs)
 		{
-			Process p = new Process();
 			Process.Start("mailto:support@vendor.example?subject=PDFAppend");
 		}
 
@@ -1542,16 +1528,14 @@ namespace ConcatPDF
 		{
 
 			string[] list;
-			string[] tempDiar;
 			var lastIndex = List1.Items.Count - 1;
-			tempDiar = new string[List1.Items.Count - 1 + 1];
+			list = new string[List1.Items.Count];
 			int i = 0;
 			for (i = 0; i <= lastIndex; i++)
 			{
-				tempDiar[i] = Conversions.ToString(List1.Items[i]);
+				list[i] = Conversions.ToString(List1.Items[i]);
 			} //i
 
-			list = tempDiar;
 			return list;
 		}
 		/// <summary>
@@ -1615,7 +1599,6 @@ namespace ConcatPDF
 				catch (Exception exc)
 				{
 					ProjectData.SetProjectError(exc);
-					Exception e = exc;
 					ProjectData.ClearProjectError();
 					throw;
 				} //a file that cannot be appended fails the whole run
@@ -1644,7 +1627,7 @@ namespace ConcatPDF
 				fileList = System.IO.Directory.GetFiles(FolderBrowserDialog1.SelectedPath);
 				foreach (var pdfFile in fileList)
 				{
-					if (Operators.CompareString(System.IO.Path.GetExtension(Conversions.ToString(pdfFile)).ToUpper(), ".PDF", false) == 0)
+					if (Operators.CompareString(System.IO.Path.GetExtension(pdfFile).ToUpper(), ".PDF", false) == 0)
 					{
 						// List2 is not cleared first, so choosing the same folder twice lists its
 						// files twice. List2 is sorted, so new entries fall into alphabetical
