@@ -2,7 +2,7 @@
 # Builds and starts the PDFAppend window under Mono (needs a display; use xvfb-run where there is none).
 set -euo pipefail
 cd "$(dirname "$0")"
-dotnet build 001_ConcatPDF/ConcatPDF.csproj -nologo -v q
+dotnet build ConcatPDF/ConcatPDF.csproj -nologo -v q
 export MONO_IOMAP=all
-cd 001_ConcatPDF/bin/Debug/net48
+cd ConcatPDF/bin/Debug/net48
 exec mono ConcatPDF.exe "$@"
